@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ItemValues : MonoBehaviour {
+
+
+    public string upgradeType;
+    public int upgradeAmount;
+
+}
