@@ -18,7 +18,6 @@ public abstract class Game
     {
         Engine.Reset();
         Console.SetError(TextWriter.Null);
-        UnityEngine.Random.InitState(7);
         SceneManager.sceneLoaded += (scene, mode) =>
         {
             if (mode == LoadSceneMode.Additive)
@@ -26,8 +25,10 @@ public abstract class Game
         };
     }
 
-    protected void Start(string style = "Style A")
+    // the seed picks the chunks, the shop's stock and the enemies' moves
+    protected void Start(string style = "Style A", int seed = 7)
     {
+        UnityEngine.Random.InitState(seed);
         new Layout(style);
         SceneManager.LoadScene("Main Menu");
         Engine.Step(2);
