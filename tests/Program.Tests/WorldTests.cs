@@ -83,20 +83,22 @@ public class WorldTests : Game
     {
         Open();
         AimEast();
-        WalkTo(3, 2);
-        Play(10);
+        Play(10, KeyCode.W);
         var shake = Find<CameraShakeScript>("Main Camera");
         shake.shakeDuration = 0.2f;
-        Play(1);
-        var (player, reticle, offset) = (Player.transform.position, GameObject.Find("Reticle").transform.position, shake.camTransform);
-        Play(1);
+        Play(1, KeyCode.W);
+        var reticle = GameObject.Find("Reticle").transform;
+        var miniMap = GameObject.Find("MiniMapCam").transform;
+        var (aimed, offset, followed) = (reticle.position, shake.camTransform, miniMap.position);
+        Play(1, KeyCode.W);
 
-        var expected = Vector3.Lerp(player, reticle, 0.15f) + offset + new Vector3(0, 0, -10);
+        var player = Player.transform.position;
         var camera = GameObject.Find("Main Camera").transform.position;
-        var miniMap = GameObject.Find("MiniMapCam").transform.position;
         Assert.True(offset.sqrMagnitude > 0);
-        Assert.True((camera - expected).sqrMagnitude < 1e-6f);
-        Assert.True((miniMap - (player + new Vector3(0, 0, -37))).sqrMagnitude < 1e-4f);
+        Assert.True((camera - (Vector3.Lerp(player, aimed, 0.15f) + offset + new Vector3(0, 0, -10))).sqrMagnitude < 1e-6f);
+        Assert.True((miniMap.position - ((Vector3)Vector2.Lerp(player, followed, 0.05f) + new Vector3(0, 0, -37))).sqrMagnitude < 1e-6f);
+        Vector2 mouse = Camera.main.ScreenToWorldPoint(Engine.mouse);
+        Assert.Equal(mouse, (Vector2)reticle.position);
     }
 
     [Fact]
