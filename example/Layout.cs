@@ -169,6 +169,7 @@ public class Layout
         var shop = keeper.AddComponent<ShopKeeperScript>();
         shop.speechBubble = Make("Speech Bubble", 0, 1.5f, keeper);
         shop.speechBubble.AddComponent<SpriteRenderer>();
+        shop.speechBubble.AddComponent<FixRotation>();
         (shop.bubble1, shop.bubble2, shop.bubble3, shop.bubble4) = (new Sprite(), new Sprite(), new Sprite(), new Sprite());
         foreach (var x in new[] { -2f, 2f })
         {
@@ -220,6 +221,7 @@ public class Layout
         (enemy.EnemyBullet, enemy.EnemyBulletLarge, enemy.EnemyBulletSniper) = (enemyBullet, enemyBulletLarge, enemyBulletSniper);
         (enemy.GoldCoin, enemy.SilverCoin) = (goldCoin, silverCoin);
         enemy.HPTEXT = Text(go, "HP Text", "", true);
+        enemy.HPTEXT.gameObject.AddComponent<FixRotation>();
         enemy.sniperSightRender = go.AddComponent<LineRenderer>();
         enemy.maxLineWidth = 0.1f;
         Make(name + " Sprite", 0, 0, go).AddComponent<BasicEnemySpriteScript>();

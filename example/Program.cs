@@ -2,6 +2,7 @@
 //   <frames> [W] [A] [S] [D] [E] [I] [Space] [Mouse0] [@X,Y]   hold those for that many frames, then print a status line
 //   click <name>   click that object's button       look   one line per object       # a comment
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -31,7 +32,7 @@ while ((line = Console.ReadLine()) != null)
     else if (words[0] == "look")
     {
         foreach (var go in UnityEngine.Object.FindObjectsOfType<GameObject>())
-            Console.WriteLine($"{go.name} {go.transform.position} {go.GetComponent<TextMesh>()?.text}".TrimEnd());
+            Console.WriteLine(Look(go));
     }
     else if (int.TryParse(words[0], out int frames))
     {
@@ -60,9 +61,30 @@ static string Status()
     var ui = UnityEngine.Object.FindObjectsOfType<UIScript>().FirstOrDefault();
     var player = UnityEngine.Object.FindObjectsOfType<PlayerScript>().FirstOrDefault();
     string hud = ui == null ? "no HUD" : $"{ui.floorNumberDisplay.text} | {ui.healthBarText.text} | {ui.coinTextDisplay.text} | slots {ui.SLOT1TEXT.text}, {ui.SLOT2TEXT.text}, {ui.SLOT3TEXT.text}";
-    string who = player == null ? "no player" : $"player {player.transform.position} bar {ui?.hpBarImage.fillAmount:0.00} | E {Shown(player.eText)} shop E {Shown(player.eText2)} game over {Shown(player.gameEndText)}";
+    string who = player == null ? "no player" : $"player {player.transform.position} bar {ui?.hpBarImage?.fillAmount:0.00} | E {Shown(player.eText)} shop E {Shown(player.eText2)} game over {Shown(player.gameEndText)}";
     int bullets = Count<PlayerBulletScript>() + Count<EnemyBulletScript>();
     return $"{Time.time:0.00}s {SceneManager.GetActiveScene().name} | {hud} | {who} | enemies {Count<EnemyScript>()} bullets {bullets} coins {Count<CoinScript>()}";
+}
+
+// name, position, z rotation, then only what the object has: text, colour, animator state, line ends and width, hidden
+static string Look(GameObject go)
+{
+    var parts = new List<string> { go.name, go.transform.position.ToString(), $"{Math.Round(go.transform.eulerAngles.z) % 360}°" };
+    var text = go.GetComponent<TextMesh>();
+    if (!string.IsNullOrWhiteSpace(text?.text))
+        parts.Add(text.text.Trim().Replace("\n", " / "));
+    var color = go.GetComponent<SpriteRenderer>()?.color ?? text?.color ?? go.GetComponent<Image>()?.color;
+    if (color is Color c)
+        parts.Add($"color ({c.r:0.00}, {c.g:0.00}, {c.b:0.00}, {c.a:0.00})");
+    var state = go.GetComponent<Animator>()?.state;
+    if (state != null)
+        parts.Add("playing " + state);
+    var line = go.GetComponent<LineRenderer>();
+    if (line != null)
+        parts.Add($"line {line.GetPosition(0)} to {line.GetPosition(1)} width {line.startWidth:0.000}");
+    if (go.GetComponent<Renderer>()?.enabled == false)
+        parts.Add("hidden");
+    return string.Join(" ", parts);
 }
 
 static string Shown(TextMesh text) => text.GetComponent<Renderer>().enabled ? "on" : "off";

@@ -26,7 +26,10 @@ public class EnemyTests : Game
         var hp = All<EnemyScript>().ToDictionary(e => e.enemyType, e => e.MAXHP);
 
         Assert.Equal(new[] { 3, 10, 2, 4 }, new[] { EnemyScript.EnemyType.basic, EnemyScript.EnemyType.tank, EnemyScript.EnemyType.sniper, EnemyScript.EnemyType.jumper }.Select(t => hp[t]));
-        Assert.Equal("HP: 10 / 10", Find<EnemyScript>("Tank Enemy").HPTEXT.text);
+        var tank = Find<EnemyScript>("Tank Enemy");
+        Assert.Equal("HP: 10 / 10", tank.HPTEXT.text);
+        // the HP Text stays upright while its enemy turns to the player
+        Assert.Equal((true, 0.0), (tank.transform.eulerAngles.z > 1, System.Math.Round(tank.HPTEXT.transform.eulerAngles.z) % 360));
     }
 
     [Theory]
