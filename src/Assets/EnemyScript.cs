@@ -353,14 +353,13 @@ public class EnemyScript : MonoBehaviour
     {
         if(isPlayerVis == true){
             AIState++;
-        }
             GameObject instance = Instantiate(EnemyBulletSniper, transform.position, transform.rotation);
             //instantiates sniper beam
 
             AIStateRunning = false;
 
             lineWidth = 0;
-        
+        }
         //not exactly sure why im using this same if statement but whatever
     }
 

@@ -18,6 +18,7 @@ namespace UnityEngine
         internal static readonly List<Object> doomed = new List<Object>();
         internal static readonly List<(MonoBehaviour owner, string method, double at)> invokes = new List<(MonoBehaviour, string, double)>();
         internal static readonly List<(string name, LoadSceneMode mode)> loads = new List<(string, LoadSceneMode)>();
+        internal static readonly List<string> loaded = new List<string>();
         static readonly List<(MonoBehaviour owner, IEnumerator routine, long frame, double at)> routines = new List<(MonoBehaviour, IEnumerator, long, double)>();
         static readonly List<MonoBehaviour> unawoken = new List<MonoBehaviour>();
         internal static HashSet<KeyCode> now = new HashSet<KeyCode>(), down = new HashSet<KeyCode>();
@@ -30,7 +31,7 @@ namespace UnityEngine
         // a new world: no objects, no time, nothing held
         public static void Reset()
         {
-            foreach (var list in new IList[] { objects, doomed, invokes, loads, routines, unawoken })
+            foreach (var list in new IList[] { objects, doomed, invokes, loads, loaded, routines, unawoken })
                 list.Clear();
             held.Clear();
             now.Clear();
@@ -89,7 +90,9 @@ namespace UnityEngine
                 foreach (var root in objects.Where(o => o.live && o.transform.parent == null && !o.kept).ToList())
                     DestroyNow(root);
                 activeScene = name;
+                loaded.Clear();
             }
+            loaded.Add(name);
             // the host lays the scene out here; its scripts wake once it is laid out
             loading = true;
             try

@@ -67,6 +67,9 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() => new Scene { name = Engine.activeScene };
 
+        // a loaded scene of that name, else an invalid one
+        public static Scene GetSceneByName(string name) => Engine.loaded.Contains(name) ? new Scene { name = name } : default;
+
         internal static void RaiseLoaded(string name, LoadSceneMode mode) => sceneLoaded?.Invoke(new Scene { name = name }, mode);
 
         internal static void Reset() => sceneLoaded = null;

@@ -68,6 +68,8 @@ public class EnemyTests : Game
 
         Assert.False(sniper.isPlayerVis);
         Assert.Equal(sniper.transform.position, sniper.sniperSightRender.GetPosition(1));
+        // nor does the sniper shoot through it
+        Assert.Empty(BulletsFor(150));
     }
 
     [Fact]

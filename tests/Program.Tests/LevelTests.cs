@@ -24,4 +24,18 @@ public class LevelTests : Game
 
         Assert.Equal(slots, string.Join(" ", chunks.Select(Slot).OrderBy(s => s, System.StringComparer.Ordinal)));
     }
+
+    [Fact]
+    public void StyleBCanPickEveryChunkOfEachSlot()
+    {
+        Start("Style B");
+        for (int i = 0; i < 200; i++)
+        {
+            new UnityEngine.GameObject("Game Manager").AddComponent<GameManager>().genStyle = "Style B";
+            UnityEngine.Engine.Step();
+        }
+
+        // nine chunks for each step slot, ten for each room slot, and the exit
+        Assert.Equal(9 * 3 + 10 * 3 + 1, chunks.Distinct().Count());
+    }
 }

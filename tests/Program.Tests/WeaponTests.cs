@@ -30,6 +30,11 @@ public class WeaponTests : Game
         Assert.Equal(0, bullet.transform.position.x, 1);
         Assert.InRange(bullet.transform.position.y, 1, 2.5f);
         Assert.Equal(2, All<DebriScript>().Length);
+
+        // the next shot goes where the mouse is now, before the sprite has turned
+        Play(12);
+        AimEast();
+        Assert.InRange(Shoot()[0].transform.right.x, 0.95f, 1);
     }
 
     [Fact]

@@ -261,7 +261,7 @@ public class GameManager : MonoBehaviour
     {
         if (!SlotStep1Loaded)
         {
-            switch (UnityEngine.Random.Range(1, 9))
+            switch (UnityEngine.Random.Range(1, 10))
             {
                 case 1:
                     loadSceneWithName("N1A");
@@ -303,7 +303,7 @@ public class GameManager : MonoBehaviour
         }
         if (!SlotStep2Loaded)
         {
-            switch (UnityEngine.Random.Range(1, 9))
+            switch (UnityEngine.Random.Range(1, 10))
             {
                 case 1:
                     loadSceneWithName("Z1A");
@@ -345,7 +345,7 @@ public class GameManager : MonoBehaviour
         }
         if (!SlotStep3Loaded)
         {
-            switch (UnityEngine.Random.Range(1, 9))
+            switch (UnityEngine.Random.Range(1, 10))
             {
                 case 1:
                     loadSceneWithName("X1A");
@@ -388,7 +388,7 @@ public class GameManager : MonoBehaviour
 
         if (!SlotR1Loaded)
         {
-            switch (UnityEngine.Random.Range(1, 10))
+            switch (UnityEngine.Random.Range(1, 12))
             {
                 case 1:
                     loadSceneWithName("LCA1");
@@ -438,7 +438,7 @@ public class GameManager : MonoBehaviour
         }
         if (!SlotR2Loaded)
         {
-            switch (UnityEngine.Random.Range(1, 11))
+            switch (UnityEngine.Random.Range(1, 12))
             {
                 case 1:
                     loadSceneWithName("LCB1");
@@ -488,7 +488,7 @@ public class GameManager : MonoBehaviour
         }
         if (!SlotR3Loaded)
         {
-            switch (UnityEngine.Random.Range(1, 11))
+            switch (UnityEngine.Random.Range(1, 12))
             {
                 case 1:
                     loadSceneWithName("LCC1");

@@ -29,9 +29,11 @@ public class WeaponScript : MonoBehaviour
     {
         isBasicShot = true;
         isBasicBullet = true;
+        mainMenu = SceneManager.GetSceneByName("Main Menu");
     }
     void FixedUpdate()
     {
+        activeScene = SceneManager.GetActiveScene();
         if (activeScene != mainMenu)
         {
             Vector2 posDiff = Camera.main.ScreenToWorldPoint(Input.mousePosition) - transform.position;
