@@ -670,137 +670,137 @@ public class GameManager : MonoBehaviour
         loadSceneWithName("Row1Hallway1");
         loadSceneWithName("Row1Hallway2");
         loadSceneWithName("Row1Hallway3");
-        int PayloadX = UnityEngine.Random.Range(1, 5);
-        int PayloadY = UnityEngine.Random.Range(1, 2);
-        int PayloadZ = UnityEngine.Random.Range(1, 11);
-        int PayloadA = UnityEngine.Random.Range(1, 11);
-        if (PayloadX == 1)
+        int Row1FirstHallway = UnityEngine.Random.Range(1, 5);
+        int Row1SecondChance = UnityEngine.Random.Range(1, 2);
+        int Row1ThirdChance = UnityEngine.Random.Range(1, 11);
+        int Row1FourthChance = UnityEngine.Random.Range(1, 11);
+        if (Row1FirstHallway == 1)
         {
             loadSceneWithName("R1VH1A");
-            if (PayloadY == 1)
+            if (Row1SecondChance == 1)
             {
-                int PayloadB = UnityEngine.Random.Range(1, 4);
-                if (PayloadB == 1)
+                int Row1SecondHallway = UnityEngine.Random.Range(1, 4);
+                if (Row1SecondHallway == 1)
                 {
                     loadSceneWithName("R1VH2A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH3A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH3A"); }
                     else { loadSceneWithName("R1VH3B"); }
-                    if (PayloadA == 10) { loadSceneWithName("R1VH4A"); }
+                    if (Row1FourthChance == 10) { loadSceneWithName("R1VH4A"); }
                     else { loadSceneWithName("R1VH4B"); }
                 }
-                if (PayloadB == 2)
+                if (Row1SecondHallway == 2)
                 {
                     loadSceneWithName("R1VH3A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH2A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH2A"); }
                     else { loadSceneWithName("R1VH2B"); }
-                    if (PayloadA == 10) { loadSceneWithName("R1VH4A"); }
+                    if (Row1FourthChance == 10) { loadSceneWithName("R1VH4A"); }
                     else { loadSceneWithName("R1VH4B"); }
                 }
-                if (PayloadB == 3)
+                if (Row1SecondHallway == 3)
                 {
                     loadSceneWithName("R1VH4A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH3A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH3A"); }
                     else { loadSceneWithName("R1VH3B"); }
-                    if (PayloadA == 10) { loadSceneWithName("R1VH2A"); }
+                    if (Row1FourthChance == 10) { loadSceneWithName("R1VH2A"); }
                     else { loadSceneWithName("R1VH2B"); }
                 }
             }
         }
 
-        if (PayloadX == 2)
+        if (Row1FirstHallway == 2)
         {
             loadSceneWithName("R1VH2A");
-            if (PayloadY == 1)
+            if (Row1SecondChance == 1)
             {
-                int PayloadB = UnityEngine.Random.Range(1, 4);
-                if (PayloadB == 1)
+                int Row1SecondHallway = UnityEngine.Random.Range(1, 4);
+                if (Row1SecondHallway == 1)
                 {
                     loadSceneWithName("R1VH1A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH3A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH3A"); }
                     else { loadSceneWithName("R1VH3B"); }
-                    if (PayloadA == 10) { loadSceneWithName("R1VH4A"); }
+                    if (Row1FourthChance == 10) { loadSceneWithName("R1VH4A"); }
                     else { loadSceneWithName("R1VH4B"); }
                 }
-                if (PayloadB == 2)
+                if (Row1SecondHallway == 2)
                 {
                     loadSceneWithName("R1VH3A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH1A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH1A"); }
                     else { loadSceneWithName("R1VH1B"); }
-                    if (PayloadA == 10) { loadSceneWithName("R1VH4A"); }
+                    if (Row1FourthChance == 10) { loadSceneWithName("R1VH4A"); }
                     else { loadSceneWithName("R1VH4B"); }
                 }
-                if (PayloadB == 3)
+                if (Row1SecondHallway == 3)
                 {
                     loadSceneWithName("R1VH4A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH3A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH3A"); }
                     else { loadSceneWithName("R1VH3B"); }
-                    if (PayloadA == 10) { loadSceneWithName("R1VH1A"); }
+                    if (Row1FourthChance == 10) { loadSceneWithName("R1VH1A"); }
                     else { loadSceneWithName("R1VH1B"); }
                 }
             }
         }
 
-        if (PayloadX == 3)
+        if (Row1FirstHallway == 3)
         {
             loadSceneWithName("R1VH3A");
-            if (PayloadY == 1)
+            if (Row1SecondChance == 1)
             {
-                int PayloadB = UnityEngine.Random.Range(1, 4);
-                if (PayloadB == 1)
+                int Row1SecondHallway = UnityEngine.Random.Range(1, 4);
+                if (Row1SecondHallway == 1)
                 {
                     loadSceneWithName("R1VH2A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH1A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH1A"); }
                     else { loadSceneWithName("R1VH1B"); }
-                    if (PayloadA == 10) { loadSceneWithName("R1VH4A"); }
+                    if (Row1FourthChance == 10) { loadSceneWithName("R1VH4A"); }
                     else { loadSceneWithName("R1VH4B"); }
                 }
-                if (PayloadB == 2)
+                if (Row1SecondHallway == 2)
                 {
                     loadSceneWithName("R1VH1A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH2A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH2A"); }
                     else { loadSceneWithName("R1VH2B"); }
-                    if (PayloadA == 10) { loadSceneWithName("R1VH4A"); }
+                    if (Row1FourthChance == 10) { loadSceneWithName("R1VH4A"); }
                     else { loadSceneWithName("R1VH4B"); }
                 }
-                if (PayloadB == 3)
+                if (Row1SecondHallway == 3)
                 {
                     loadSceneWithName("R1VH4A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH1A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH1A"); }
                     else { loadSceneWithName("R1VH1B"); }
-                    if (PayloadA == 10) { loadSceneWithName("R1VH2A"); }
+                    if (Row1FourthChance == 10) { loadSceneWithName("R1VH2A"); }
                     else { loadSceneWithName("R1VH2B"); }
                 }
             }
         }
 
-        if (PayloadX == 4)
+        if (Row1FirstHallway == 4)
         {
             loadSceneWithName("R1VH4A");
-            if (PayloadY == 1)
+            if (Row1SecondChance == 1)
             {
-                int PayloadB = UnityEngine.Random.Range(1, 4);
-                if (PayloadB == 1)
+                int Row1SecondHallway = UnityEngine.Random.Range(1, 4);
+                if (Row1SecondHallway == 1)
                 {
                     loadSceneWithName("R1VH2A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH3A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH3A"); }
                     else { loadSceneWithName("R1VH3B"); }
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH1A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH1A"); }
                     else { loadSceneWithName("R1VH1B"); }
                 }
-                if (PayloadB == 2)
+                if (Row1SecondHallway == 2)
                 {
                     loadSceneWithName("R1VH3A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH2A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH2A"); }
                     else { loadSceneWithName("R1VH2B"); }
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH1A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH1A"); }
                     else { loadSceneWithName("R1VH1B"); }
                 }
-                if (PayloadB == 3)
+                if (Row1SecondHallway == 3)
                 {
                     loadSceneWithName("R1VH2A");
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH3A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH3A"); }
                     else { loadSceneWithName("R1VH3B"); }
-                    if (PayloadZ == 10) { loadSceneWithName("R1VH1A"); }
+                    if (Row1ThirdChance == 10) { loadSceneWithName("R1VH1A"); }
                     else { loadSceneWithName("R1VH1B"); }
                 }
             }
@@ -808,137 +808,137 @@ public class GameManager : MonoBehaviour
         loadSceneWithName("Row2Hallway1");
         loadSceneWithName("Row2Hallway2");
         loadSceneWithName("Row2Hallway3");
-        int PayloadD = UnityEngine.Random.Range(1, 5);
-        int PayloadE = UnityEngine.Random.Range(1, 2);
-        int PayloadF = UnityEngine.Random.Range(1, 11);
-        int PayloadG = UnityEngine.Random.Range(1, 11);
-        if (PayloadD == 1)
+        int Row2FirstHallway = UnityEngine.Random.Range(1, 5);
+        int Row2SecondChance = UnityEngine.Random.Range(1, 2);
+        int Row2ThirdChance = UnityEngine.Random.Range(1, 11);
+        int Row2FourthChance = UnityEngine.Random.Range(1, 11);
+        if (Row2FirstHallway == 1)
         {
             loadSceneWithName("R2VH1A");
-            if (PayloadE == 1)
+            if (Row2SecondChance == 1)
             {
-                int PayloadH = UnityEngine.Random.Range(1, 4);
-                if (PayloadH == 1)
+                int Row2SecondHallway = UnityEngine.Random.Range(1, 4);
+                if (Row2SecondHallway == 1)
                 {
                     loadSceneWithName("R2VH2A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH3A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH3A"); }
                     else { loadSceneWithName("R2VH3B"); }
-                    if (PayloadG == 10) { loadSceneWithName("R2VH4A"); }
+                    if (Row2FourthChance == 10) { loadSceneWithName("R2VH4A"); }
                     else { loadSceneWithName("R2VH4B"); }
                 }
-                if (PayloadH == 2)
+                if (Row2SecondHallway == 2)
                 {
                     loadSceneWithName("R2VH3A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH2A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH2A"); }
                     else { loadSceneWithName("R2VH2B"); }
-                    if (PayloadG == 10) { loadSceneWithName("R2VH4A"); }
+                    if (Row2FourthChance == 10) { loadSceneWithName("R2VH4A"); }
                     else { loadSceneWithName("R2VH4B"); }
                 }
-                if (PayloadH == 3)
+                if (Row2SecondHallway == 3)
                 {
                     loadSceneWithName("R2VH4A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH3A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH3A"); }
                     else { loadSceneWithName("R2VH3B"); }
-                    if (PayloadG == 10) { loadSceneWithName("R2VH2A"); }
+                    if (Row2FourthChance == 10) { loadSceneWithName("R2VH2A"); }
                     else { loadSceneWithName("R2VH2B"); }
                 }
             }
         }
 
-        if (PayloadD == 2)
+        if (Row2FirstHallway == 2)
         {
             loadSceneWithName("R2VH2A");
-            if (PayloadE == 1)
+            if (Row2SecondChance == 1)
             {
-                int PayloadH = UnityEngine.Random.Range(1, 4);
-                if (PayloadH == 1)
+                int Row2SecondHallway = UnityEngine.Random.Range(1, 4);
+                if (Row2SecondHallway == 1)
                 {
                     loadSceneWithName("R2VH1A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH3A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH3A"); }
                     else { loadSceneWithName("R2VH3B"); }
-                    if (PayloadG == 10) { loadSceneWithName("R2VH4A"); }
+                    if (Row2FourthChance == 10) { loadSceneWithName("R2VH4A"); }
                     else { loadSceneWithName("R2VH4B"); }
                 }
-                if (PayloadH == 2)
+                if (Row2SecondHallway == 2)
                 {
                     loadSceneWithName("R2VH3A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH1A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH1A"); }
                     else { loadSceneWithName("R2VH1B"); }
-                    if (PayloadG == 10) { loadSceneWithName("R2VH4A"); }
+                    if (Row2FourthChance == 10) { loadSceneWithName("R2VH4A"); }
                     else { loadSceneWithName("R2VH4B"); }
                 }
-                if (PayloadH == 3)
+                if (Row2SecondHallway == 3)
                 {
                     loadSceneWithName("R2VH4A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH3A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH3A"); }
                     else { loadSceneWithName("R2VH3B"); }
-                    if (PayloadG == 10) { loadSceneWithName("R2VH1A"); }
+                    if (Row2FourthChance == 10) { loadSceneWithName("R2VH1A"); }
                     else { loadSceneWithName("R2VH1B"); }
                 }
             }
         }
 
-        if (PayloadD == 3)
+        if (Row2FirstHallway == 3)
         {
             loadSceneWithName("R2VH3A");
-            if (PayloadE == 1)
+            if (Row2SecondChance == 1)
             {
-                int PayloadH = UnityEngine.Random.Range(1, 4);
-                if (PayloadH == 1)
+                int Row2SecondHallway = UnityEngine.Random.Range(1, 4);
+                if (Row2SecondHallway == 1)
                 {
                     loadSceneWithName("R2VH2A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH1A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH1A"); }
                     else { loadSceneWithName("R2VH1B"); }
-                    if (PayloadG == 10) { loadSceneWithName("R2VH4A"); }
+                    if (Row2FourthChance == 10) { loadSceneWithName("R2VH4A"); }
                     else { loadSceneWithName("R2VH4B"); }
                 }
-                if (PayloadH == 2)
+                if (Row2SecondHallway == 2)
                 {
                     loadSceneWithName("R2VH1A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH2A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH2A"); }
                     else { loadSceneWithName("R2VH2B"); }
-                    if (PayloadG == 10) { loadSceneWithName("R2VH4A"); }
+                    if (Row2FourthChance == 10) { loadSceneWithName("R2VH4A"); }
                     else { loadSceneWithName("R2VH4B"); }
                 }
-                if (PayloadH == 3)
+                if (Row2SecondHallway == 3)
                 {
                     loadSceneWithName("R2VH4A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH1A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH1A"); }
                     else { loadSceneWithName("R2VH1B"); }
-                    if (PayloadG == 10) { loadSceneWithName("R2VH2A"); }
+                    if (Row2FourthChance == 10) { loadSceneWithName("R2VH2A"); }
                     else { loadSceneWithName("R2VH2B"); }
                 }
             }
         }
 
-        if (PayloadD == 4)
+        if (Row2FirstHallway == 4)
         {
             loadSceneWithName("R2VH4A");
-            if (PayloadE == 1)
+            if (Row2SecondChance == 1)
             {
-                int PayloadH = UnityEngine.Random.Range(1, 4);
-                if (PayloadH == 1)
+                int Row2SecondHallway = UnityEngine.Random.Range(1, 4);
+                if (Row2SecondHallway == 1)
                 {
                     loadSceneWithName("R2VH2A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH3A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH3A"); }
                     else { loadSceneWithName("R2VH3B"); }
-                    if (PayloadF == 10) { loadSceneWithName("R2VH1A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH1A"); }
                     else { loadSceneWithName("R2VH1B"); }
                 }
-                if (PayloadH == 2)
+                if (Row2SecondHallway == 2)
                 {
                     loadSceneWithName("R2VH3A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH2A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH2A"); }
                     else { loadSceneWithName("R2VH2B"); }
-                    if (PayloadF == 10) { loadSceneWithName("R2VH1A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH1A"); }
                     else { loadSceneWithName("R2VH1B"); }
                 }
-                if (PayloadH == 3)
+                if (Row2SecondHallway == 3)
                 {
                     loadSceneWithName("R2VH2A");
-                    if (PayloadF == 10) { loadSceneWithName("R2VH3A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH3A"); }
                     else { loadSceneWithName("R2VH3B"); }
-                    if (PayloadF == 10) { loadSceneWithName("R2VH1A"); }
+                    if (Row2ThirdChance == 10) { loadSceneWithName("R2VH1A"); }
                     else { loadSceneWithName("R2VH1B"); }
                 }
             }
@@ -947,8 +947,8 @@ public class GameManager : MonoBehaviour
         loadSceneWithName("Row3Hallway1");
         loadSceneWithName("Row3Hallway2");
         loadSceneWithName("Row3Hallway3");
-        int PayloadI = UnityEngine.Random.Range(1, 5);
-        switch (PayloadI)
+        int Row4Exit = UnityEngine.Random.Range(1, 5);
+        switch (Row4Exit)
         {
             case 1:
                 loadSceneWithName("Row4Exit1");
