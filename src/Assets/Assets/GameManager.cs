@@ -92,15 +92,15 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 4))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("PartNA");
                     SlotN1Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("PartNB");
                     SlotN1Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("PartNC");
                     SlotN1Loaded = true;
                     break;
@@ -111,15 +111,15 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 4))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("PartSA");
                     SlotS1Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("PartSB");
                     SlotS1Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("PartSC");
                     SlotS1Loaded = true;
                     break;
@@ -130,15 +130,15 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 4))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("PartEA");
                     SlotE1Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("PartEB");
                     SlotE1Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("PartEC");
                     SlotE1Loaded = true;
                     break;
@@ -149,15 +149,15 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 4))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("PartWA");
                     SlotW1Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("PartWB");
                     SlotW1Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("PartWC");
                     SlotW1Loaded = true;
                     break;
@@ -168,19 +168,19 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 6))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("PartNC1");
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("PartNC2");
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("PartNC3");
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("PartNT");
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("PartNShop");
                     break;
             }
@@ -191,19 +191,19 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 6))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("PartSC1");
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("PartSC2");
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("PartSC3");
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("PartST");
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("PartSShop");
                     break;
             }
@@ -214,19 +214,19 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 6))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("PartEC1");
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("PartEC2");
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("PartEC3");
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("PartET");
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("PartEShop");
                     break;
             }
@@ -237,19 +237,19 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 6))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("PartWC1");
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("PartWC2");
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("PartWC3");
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("PartWT");
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("PartWShop");
                     break;
             }
@@ -263,39 +263,39 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 10))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("N1A");
                     SlotStep1Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("N1B");
                     SlotStep1Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("N1C");
                     SlotStep1Loaded = true;
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("N2A");
                     SlotStep1Loaded = true;
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("N2B");
                     SlotStep1Loaded = true;
                     break;
-                case 6:
+                case PARTF:
                     loadSceneWithName("N2C");
                     SlotStep1Loaded = true;
                     break;
-                case 7:
+                case PARTG:
                     loadSceneWithName("N3A");
                     SlotStep1Loaded = true;
                     break;
-                case 8:
+                case PARTH:
                     loadSceneWithName("N3B");
                     SlotStep1Loaded = true;
                     break;
-                case 9:
+                case PARTI:
                     loadSceneWithName("N3C");
                     SlotStep1Loaded = true;
                     break;
@@ -305,39 +305,39 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 10))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("Z1A");
                     SlotStep2Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("Z1B");
                     SlotStep2Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("Z1C");
                     SlotStep2Loaded = true;
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("Z2A");
                     SlotStep2Loaded = true;
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("Z2B");
                     SlotStep2Loaded = true;
                     break;
-                case 6:
+                case PARTF:
                     loadSceneWithName("Z2C");
                     SlotStep2Loaded = true;
                     break;
-                case 7:
+                case PARTG:
                     loadSceneWithName("Z3A");
                     SlotStep2Loaded = true;
                     break;
-                case 8:
+                case PARTH:
                     loadSceneWithName("Z3B");
                     SlotStep2Loaded = true;
                     break;
-                case 9:
+                case PARTI:
                     loadSceneWithName("Z3C");
                     SlotStep2Loaded = true;
                     break;
@@ -347,39 +347,39 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 10))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("X1A");
                     SlotStep3Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("X1B");
                     SlotStep3Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("X1C");
                     SlotStep3Loaded = true;
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("X2A");
                     SlotStep3Loaded = true;
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("X2B");
                     SlotStep3Loaded = true;
                     break;
-                case 6:
+                case PARTF:
                     loadSceneWithName("X2C");
                     SlotStep3Loaded = true;
                     break;
-                case 7:
+                case PARTG:
                     loadSceneWithName("X3A");
                     SlotStep3Loaded = true;
                     break;
-                case 8:
+                case PARTH:
                     loadSceneWithName("X3B");
                     SlotStep3Loaded = true;
                     break;
-                case 9:
+                case PARTI:
                     loadSceneWithName("X3C");
                     SlotStep3Loaded = true;
                     break;
@@ -390,47 +390,47 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 12))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("LCA1");
                     SlotR1Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("LCA2");
                     SlotR1Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("LCA3");
                     SlotR1Loaded = true;
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("LCA3");
                     SlotR1Loaded = true;
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("LCA4");
                     SlotR1Loaded = true;
                     break;
-                case 6:
+                case PARTF:
                     loadSceneWithName("LCA5");
                     SlotR1Loaded = true;
                     break;
-                case 7:
+                case PARTG:
                     loadSceneWithName("LCA6");
                     SlotR1Loaded = true;
                     break;
-                case 8:
+                case PARTH:
                     loadSceneWithName("LCA7");
                     SlotR1Loaded = true;
                     break;
-                case 9:
+                case PARTI:
                     loadSceneWithName("LCA8");
                     SlotR1Loaded = true;
                     break;
-                case 10:
+                case PARTJ:
                     loadSceneWithName("LSA1");
                     SlotR1Loaded = true;
                     break;
-                case 11:
+                case PARTK:
                     loadSceneWithName("LTA1");
                     SlotR1Loaded = true;
                     break;
@@ -440,47 +440,47 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 12))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("LCB1");
                     SlotR2Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("LCB2");
                     SlotR2Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("LCB3");
                     SlotR2Loaded = true;
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("LCB3");
                     SlotR2Loaded = true;
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("LCB4");
                     SlotR2Loaded = true;
                     break;
-                case 6:
+                case PARTF:
                     loadSceneWithName("LCB5");
                     SlotR2Loaded = true;
                     break;
-                case 7:
+                case PARTG:
                     loadSceneWithName("LCB6");
                     SlotR2Loaded = true;
                     break;
-                case 8:
+                case PARTH:
                     loadSceneWithName("LCB7");
                     SlotR2Loaded = true;
                     break;
-                case 9:
+                case PARTI:
                     loadSceneWithName("LCB8");
                     SlotR2Loaded = true;
                     break;
-                case 10:
+                case PARTJ:
                     loadSceneWithName("LSB1");
                     SlotR2Loaded = true;
                     break;
-                case 11:
+                case PARTK:
                     loadSceneWithName("LTB1");
                     SlotR2Loaded = true;
                     break;
@@ -490,47 +490,47 @@ public class GameManager : MonoBehaviour
         {
             switch (UnityEngine.Random.Range(1, 12))
             {
-                case 1:
+                case PARTA:
                     loadSceneWithName("LCC1");
                     SlotR3Loaded = true;
                     break;
-                case 2:
+                case PARTB:
                     loadSceneWithName("LCC2");
                     SlotR3Loaded = true;
                     break;
-                case 3:
+                case PARTC:
                     loadSceneWithName("LCC3");
                     SlotR3Loaded = true;
                     break;
-                case 4:
+                case PARTD:
                     loadSceneWithName("LCC3");
                     SlotR3Loaded = true;
                     break;
-                case 5:
+                case PARTE:
                     loadSceneWithName("LCC4");
                     SlotR3Loaded = true;
                     break;
-                case 6:
+                case PARTF:
                     loadSceneWithName("LCC5");
                     SlotR3Loaded = true;
                     break;
-                case 7:
+                case PARTG:
                     loadSceneWithName("LCC6");
                     SlotR3Loaded = true;
                     break;
-                case 8:
+                case PARTH:
                     loadSceneWithName("LCC7");
                     SlotR3Loaded = true;
                     break;
-                case 9:
+                case PARTI:
                     loadSceneWithName("LCC8");
                     SlotR3Loaded = true;
                     break;
-                case 10:
+                case PARTJ:
                     loadSceneWithName("LCCS1");
                     SlotR3Loaded = true;
                     break;
-                case 11:
+                case PARTK:
                     loadSceneWithName("LCCT1");
                     SlotR3Loaded = true;
                     break;
@@ -546,40 +546,40 @@ public class GameManager : MonoBehaviour
     {
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row1Large1");
                 SlotR1R1Loaded = true;
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row1Small1");
                 SlotR1R1Loaded = true;
                 break;
         }
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row1Large2");
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row1Small2");
                 break;
         }
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row1Large3");
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row1Small3");
                 break;
         }
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row1Large4");
                 SlotR1R4Loaded = true;
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row1Small4");
                 SlotR1R4Loaded = true;
                 break;
@@ -588,39 +588,39 @@ public class GameManager : MonoBehaviour
 
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row2Large1");
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row2Small1");
                 SlotR1R1Loaded = true;
                 break;
         }
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row2Large2");
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row2Small2");
                 break;
         }
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row2Large3");
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row2Small3");
                 break;
         }
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row2Large4");
                 SlotR1R4Loaded = true;
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row2Small4");
                 SlotR1R4Loaded = true;
                 break;
@@ -629,39 +629,39 @@ public class GameManager : MonoBehaviour
 
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row3Large1");
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row3Small1");
                 SlotR1R1Loaded = true;
                 break;
         }
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row3Large2");
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row3Small2");
                 break;
         }
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row3Large3");
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row3Small3");
                 break;
         }
         switch (UnityEngine.Random.Range(1, 3))
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row3Large4");
                 SlotR1R4Loaded = true;
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row3Small4");
                 SlotR1R4Loaded = true;
                 break;
@@ -950,25 +950,25 @@ public class GameManager : MonoBehaviour
         int Row4Exit = UnityEngine.Random.Range(1, 5);
         switch (Row4Exit)
         {
-            case 1:
+            case PARTA:
                 loadSceneWithName("Row4Exit1");
                 loadSceneWithName("Row4Block2");
                 loadSceneWithName("Row4Block3");
                 loadSceneWithName("Row4Block4");
                 break;
-            case 2:
+            case PARTB:
                 loadSceneWithName("Row4Exit2");
                 loadSceneWithName("Row4Block1");
                 loadSceneWithName("Row4Block3");
                 loadSceneWithName("Row4Block4");
                 break;
-            case 3:
+            case PARTC:
                 loadSceneWithName("Row4Exit3");
                 loadSceneWithName("Row4Block1");
                 loadSceneWithName("Row4Block2");
                 loadSceneWithName("Row4Block4");
                 break;
-            case 4:
+            case PARTD:
                 loadSceneWithName("Row4Exit4");
                 loadSceneWithName("Row4Block1");
                 loadSceneWithName("Row4Block2");
