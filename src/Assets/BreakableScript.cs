@@ -37,10 +37,10 @@ public class BreakableScript : MonoBehaviour
         }
 
         if(HP < 1){
-        GameObject intanceA = Instantiate (debris, currentPos, debrisRotation);
-        GameObject intanceB = Instantiate (debris, currentPos, debrisRotation);
-        GameObject intanceC = Instantiate (debris, currentPos, debrisRotation);
-        GameObject intanceD = Instantiate (debris, currentPos, debrisRotation);
+        Instantiate (debris, currentPos, debrisRotation);
+        Instantiate (debris, currentPos, debrisRotation);
+        Instantiate (debris, currentPos, debrisRotation);
+        Instantiate (debris, currentPos, debrisRotation);
         Destroy(gameObject);
         }
         //destroys below 1, and has 4 debris generated on its position
@@ -56,10 +56,10 @@ public class BreakableScript : MonoBehaviour
             if(hitInfo.tag != null){
          
                 currentPos = transform.position;
-            GameObject intanceA = Instantiate (debris, currentPos, debrisRotation);
-            GameObject intanceB = Instantiate (debris, currentPos, debrisRotation);
-            GameObject intanceC = Instantiate (debris, currentPos, debrisRotation);
-            GameObject intanceD = Instantiate (debris, currentPos, debrisRotation);
+            Instantiate (debris, currentPos, debrisRotation);
+            Instantiate (debris, currentPos, debrisRotation);
+            Instantiate (debris, currentPos, debrisRotation);
+            Instantiate (debris, currentPos, debrisRotation);
             Destroy(gameObject);
             }
         }

@@ -157,11 +157,11 @@ public class EnemyScript : MonoBehaviour
             int rand = Random.Range(1,3);
             //pseudo random number generation
             if(rand == 1){
-                GameObject intanceA = Instantiate(GoldCoin, transform.position, transform.rotation);
+                Instantiate(GoldCoin, transform.position, transform.rotation);
                 //spawns coin
             }
             if(rand == 2){
-                GameObject intanceB = Instantiate(SilverCoin, transform.position, transform.rotation);
+                Instantiate(SilverCoin, transform.position, transform.rotation);
             }
             Destroy(gameObject);
             //kills itself if hp is less than or 0, should never be less than though unless you code fluctuating health for some reason
@@ -285,7 +285,7 @@ public class EnemyScript : MonoBehaviour
         if(isPlayerClose == true){
             AIState++; //state is incremented
 
-            GameObject intanceC = Instantiate(EnemyBullet, transform.position, transform.rotation);
+            Instantiate(EnemyBullet, transform.position, transform.rotation);
             //instantiation of a basic level bullet
 
             AIStateRunning = false;
@@ -321,7 +321,7 @@ public class EnemyScript : MonoBehaviour
         if(isPlayerClose == true){
             AIState++;
 
-            GameObject intanceD = Instantiate(EnemyBulletLarge, transform.position, transform.rotation);
+            Instantiate(EnemyBulletLarge, transform.position, transform.rotation);
             //shoots bullet
 
             AIStateRunning = false;
@@ -353,7 +353,7 @@ public class EnemyScript : MonoBehaviour
     {
         if(isPlayerVis == true){
             AIState++;
-            GameObject instance = Instantiate(EnemyBulletSniper, transform.position, transform.rotation);
+            Instantiate(EnemyBulletSniper, transform.position, transform.rotation);
             //instantiates sniper beam
 
             AIStateRunning = false;

@@ -66,7 +66,6 @@ public class PlayerScript : MonoBehaviour
         {
             currentFloor = 1;
         }
-        Upgrade nope = new Upgrade();
         movementEnabled = true;
 
     }

@@ -73,7 +73,7 @@ public class UIScript : MonoBehaviour
         playerHealth = playerScript.PlayerHealth;
         healthBarMax = playerScript.MaxPlayerHealth;
 
-        barDisplay = playerHealth / healthBarMax * 1f;
+        barDisplay = playerHealth / healthBarMax;
 
         lerpedColor = Color.Lerp(HPMinColor, HPMaxColor, barDisplay);
 
