@@ -509,8 +509,8 @@ public class PlayerScript : MonoBehaviour
 
         Vector2 posDiff = closestBullet.transform.position - transform.position;
         float angle = Mathf.Atan2(posDiff.y, posDiff.x) * Mathf.Rad2Deg;
-        Quaternion angleleft = Quaternion.Euler(0, 0, angle * -1);
+        Quaternion target = Quaternion.Euler(0, 0, angle * -1);
 
-        knockbackAngle = Quaternion.Lerp(transform.rotation,angleleft,Time.deltaTime*20);
+        knockbackAngle = Quaternion.Lerp(transform.rotation,target,Time.deltaTime*20);
     }
 }

@@ -12,9 +12,9 @@ public class PlayerSpriteScript : MonoBehaviour
         /// </summary>
         Vector2 posDiff = Camera.main.ScreenToWorldPoint(Input.mousePosition) - transform.position;
         float angle = Mathf.Atan2(posDiff.y, posDiff.x) * Mathf.Rad2Deg;
-        Quaternion angleleft = Quaternion.Euler(0, 0, angle);
+        Quaternion target = Quaternion.Euler(0, 0, angle);
 
-        transform.rotation = Quaternion.Lerp(transform.rotation, angleleft, Time.deltaTime * 20);
+        transform.rotation = Quaternion.Lerp(transform.rotation, target, Time.deltaTime * 20);
         transform.position = Vector3.Lerp(transform.position, playerMask.transform.position, .5f);
     }
 }

@@ -33,9 +33,9 @@ public class ShopKeeperScript : MonoBehaviour
 
         Vector2 direction = playerObject.transform.position - transform.position;
 
-        float angle1 = Mathf.Atan2(direction.y, direction.x) * Mathf.Rad2Deg;
+        float angle = Mathf.Atan2(direction.y, direction.x) * Mathf.Rad2Deg;
 
-        Quaternion target = Quaternion.Euler(0, 0, angle1);
+        Quaternion target = Quaternion.Euler(0, 0, angle);
         transform.rotation = Quaternion.Slerp(transform.rotation, target, Time.deltaTime * 10f);
         
 
